@@ -1,11 +1,26 @@
 #!/usr/bin/env bash
-# Makes this machine ready: Mono (from Debian, when missing) and the build of the library and tests.
+# Makes this machine ready: Mono (from Debian, when missing), a started PostgreSQL with the role and
+# database that the tests and the example use, and the build of the library, stub service, tests
+# and example.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 
 if ! command -v mono >/dev/null; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete >/dev/null
+fi
+
+if ! command -v pg_ctlcluster >/dev/null; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql >/dev/null
+fi
+service postgresql start >/dev/null
+for _ in $(seq 30); do su postgres -c "pg_isready -q" && break; sleep 1; done
+if [ -z "$(su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname = 'dralevex'\"")" ]; then
+  su postgres -c "psql -qc \"CREATE ROLE dralevex LOGIN PASSWORD 'dralevex'\""
+fi
+if [ -z "$(su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname = 'dralevex'\"")" ]; then
+  su postgres -c "psql -qc \"CREATE DATABASE dralevex OWNER dralevex\""
 fi
 
 dotnet build Dralevex.slnx -nologo -v quiet
