@@ -90,6 +90,17 @@ namespace Dralevex.Tests
         }
 
         [Fact]
+        public void PlainRequestsWithoutCompressionOrEncryptionRun()
+        {
+            var conn = new DralevexConnection(Service.ConnectionString)
+            {
+                UserId = "tester", UserPsk = "dralevex-key-016", DatabaseProduct = DatabaseProductType.postgresql, Compress = false, Encrypt = false
+            };
+            conn.Open();
+            Assert.Equal(7, new DralevexCommand("SELECT 3 + 4", conn).ExecuteScalar());
+        }
+
+        [Fact]
         public void WrongKeyIsRefused()
         {
             Assert.ThrowsAny<Exception>(() => Service.Connect("wrong-key-000016"));

@@ -109,6 +109,7 @@ namespace Dralevex.Data.Client
                 CommandCommunicator retComm = DralevexUtils.DeserializerBytes<CommandCommunicator>(bufferComm, connection.Compress, connection.Encrypt, connection.AesKey, connection.AesIV);
 
                 cmd.CopyCommunicatorValue(retComm);
+                cmd.Connection = connection;
             }
             else
                 throw DralevexUtils.DeserializerException<Exception>(byteException, connection.Compress, connection.Encrypt, connection.AesKey, connection.AesIV);
