@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# The README's test command: sets the machine up, starts the stub service, runs the tests, and
-# stops the service again.
+# The README's test command: sets the machine up, starts the stub service, runs the tests and the
+# example, and stops the service again.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/setup.sh
@@ -15,3 +15,6 @@ for _ in $(seq 60); do
 done
 
 dotnet test tests/Dralevex.Tests --no-build -nologo
+
+echo "The example, against the same service:"
+mono example/DralevexExample/bin/Debug/net48/DralevexExample.exe

@@ -15,7 +15,7 @@ namespace Dralevex.Tests
 
             Assert.Equal(ConnectionState.Open, conn.State);
             Assert.Equal("dralevex", conn.Database);
-            Assert.StartsWith("15", conn.ServerVersion);
+            Assert.Equal(new DralevexCommand("SHOW server_version", conn).ExecuteScalar(), conn.ServerVersion);
             Assert.Contains("localhost", conn.DataSource);
             Assert.InRange(conn.GetServerUtcNow(), DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
             conn.Close();
