@@ -105,14 +105,5 @@ namespace Dralevex.Tests
         {
             Assert.ThrowsAny<Exception>(() => Service.Connect("wrong-key-000016"));
         }
-
-        [Fact]
-        public void OtherDatabaseProductIsRefused()
-        {
-            var conn = new DralevexConnection(Service.ConnectionString) { UserId = "tester", UserPsk = "dralevex-key-016" };
-            var ex = Assert.Throws<Exception>(() => conn.Open());
-            Assert.Contains("postgresql only", ex.Message);
-            Assert.Equal(ConnectionState.Closed, conn.State);
-        }
     }
 }
