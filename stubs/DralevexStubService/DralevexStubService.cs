@@ -66,7 +66,11 @@ namespace Dralevex.Stubs
 
         static NpgsqlConnection Open(ConnectionCommunicator connComm)
         {
-            var conn = new NpgsqlConnection(connComm.ConnectionString);
+            var connString = new NpgsqlConnectionStringBuilder(connComm.ConnectionString);
+            // Of the session's globalization settings only the time zone has a PostgreSQL counterpart.
+            if (connComm.isSessionInfoSet && !string.IsNullOrEmpty(connComm.sessionInfo?.TimeZone))
+                connString.Timezone = connComm.sessionInfo.TimeZone;
+            var conn = new NpgsqlConnection(connString.ConnectionString);
             conn.Open();
             return conn;
         }

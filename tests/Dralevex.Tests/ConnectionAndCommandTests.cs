@@ -34,6 +34,22 @@ namespace Dralevex.Tests
         }
 
         [Fact]
+        public void SessionTimeZoneReachesTheDatabase()
+        {
+            const string sql = "SELECT current_setting('TimeZone')";
+            var conn = Service.Connect();
+            string serverDefault = (string)new DralevexCommand(sql, conn).ExecuteScalar();
+            Assert.NotEqual("Asia/Tokyo", serverDefault);
+
+            conn.SetSessionInfo(new DralevexOracleGlobalization { TimeZone = "Asia/Tokyo" });
+            Assert.Equal("Asia/Tokyo", new DralevexCommand(sql, conn).ExecuteScalar());
+
+            conn.SetSessionInfo(new DralevexOracleGlobalization { TimeZone = "No/Such_Zone" });
+            var ex = Assert.Throws<Exception>(() => new DralevexCommand(sql, conn).ExecuteScalar());
+            Assert.Contains("invalid value for parameter \"TimeZone\"", ex.Message);
+        }
+
+        [Fact]
         public void ExecuteNonQueryWithParametersThenScalarAndReader()
         {
             var conn = Service.Connect();
