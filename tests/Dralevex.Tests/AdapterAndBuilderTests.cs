@@ -116,6 +116,7 @@ namespace Dralevex.Tests
         {
             var conn = CreateTable("builder_items");
             var builder = new DralevexCommandBuilder(new DralevexDataAdapter("SELECT id, name FROM builder_items", conn));
+            Assert.False(builder.CaseSensitive);
 
             DralevexCommand insert = builder.GetInsertCommand();
             Assert.Contains("INSERT INTO", insert.CommandText);

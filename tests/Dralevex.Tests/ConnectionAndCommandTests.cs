@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.ServiceModel;
 using Dralevex.Common.Data.Type;
 using Dralevex.Data.Client;
 using Xunit;
@@ -20,17 +21,23 @@ namespace Dralevex.Tests
             Assert.InRange(conn.GetServerUtcNow(), DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
             conn.Close();
             Assert.Equal(ConnectionState.Closed, conn.State);
+            conn.Dispose();
+            Assert.Equal(CommunicationState.Closed, conn.dralevexServiceClient.State);
         }
 
         [Fact]
-        public void CloneKeepsConnectionStringAndSessionInfo()
+        public void CloneKeepsTheUserConnectionStringAndSessionInfo()
         {
             var conn = Service.Connect();
+            conn.Compress = false;
             conn.SetSessionInfo(new DralevexOracleGlobalization { TimeZone = "UTC" });
 
             var clone = (DralevexConnection)conn.Clone();
             Assert.Equal(Service.ConnectionString, clone.ConnectionString);
             Assert.Equal("UTC", clone.ToConnectionCommunicator().sessionInfo.TimeZone);
+            Assert.False(clone.Compress);
+            clone.Open();
+            Assert.Equal("UTC", new DralevexCommand("SELECT current_setting('TimeZone')", clone).ExecuteScalar());
         }
 
         [Fact]

@@ -334,7 +334,7 @@ namespace Dralevex.Data.Client
 
                 if (cmdComm.datasetResult.Tables.Count > 0)
                     return (DbDataReader)cmdComm.datasetResult.Tables[0].CreateDataReader();
-                else return null;
+                else return new DataTable().CreateDataReader();
             }
             else
                 throw DralevexUtils.DeserializerException<Exception>(byteException, cn.Compress, cn.Encrypt, cn.AesKey, cn.AesIV);

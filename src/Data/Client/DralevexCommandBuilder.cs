@@ -25,7 +25,7 @@ namespace Dralevex.Data.Client
 
         public bool CaseSensitive
         {
-            get { return _caseSensitive.Value; }
+            get { return _caseSensitive ?? false; }
             set { _caseSensitive = value; }
         }
 
@@ -87,6 +87,7 @@ namespace Dralevex.Data.Client
                 CommandBuilderCommunicator retCommBuilder = DralevexUtils.DeserializerBytes<CommandBuilderCommunicator>(bufferComm, connection.Compress, connection.Encrypt, connection.AesKey, connection.AesIV);
 
                 DralevexCommand ccmd = DralevexCommand.FromCommunicator(retCommBuilder.cmdReturn);
+                ccmd.Connection.Dispose();
                 ccmd.Connection = (DralevexConnection)DataAdapter.SelectCommand.Connection;
                 return ccmd;
             }
@@ -109,6 +110,7 @@ namespace Dralevex.Data.Client
                 CommandCommunicator retComm = DralevexUtils.DeserializerBytes<CommandCommunicator>(bufferComm, connection.Compress, connection.Encrypt, connection.AesKey, connection.AesIV);
 
                 cmd.CopyCommunicatorValue(retComm);
+                cmd.Connection.Dispose();
                 cmd.Connection = connection;
             }
             else

@@ -145,6 +145,15 @@ namespace Dralevex.Data.Client
             DralevexConnection newCon = new DralevexConnection();
             newCon.ConnectionString = this.ConnectionString;
             newCon.ProviderName = this.ProviderName;
+            newCon.UserId = this.UserId;
+            newCon._userPsk = this._userPsk;
+            newCon.AesKey = this.AesKey;
+            newCon.ApplicationId = this.ApplicationId;
+            newCon.ApplicationPsk = this.ApplicationPsk;
+            newCon.DatabaseProduct = this.DatabaseProduct;
+            newCon.Encrypt = this.Encrypt;
+            newCon.Compress = this.Compress;
+            newCon.ClientId = this.ClientId;
             newCon.isSessionInfoSet = isSessionInfoSet;
             if (isSessionInfoSet)
             {
@@ -180,6 +189,18 @@ namespace Dralevex.Data.Client
         public override void Close()
         {
             _state = ConnectionState.Closed;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && dralevexServiceClient != null)
+            {
+                if (dralevexServiceClient.State == CommunicationState.Faulted)
+                    dralevexServiceClient.Abort();
+                else
+                    dralevexServiceClient.Close();
+            }
+            base.Dispose(disposing);
         }
 
         [Obsolete("Open is not supported, nothing will be done.")]
