@@ -12,6 +12,8 @@ if [ ${#missing[@]} -gt 0 ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}" >/dev/null
 fi
+# A server that was killed leaves its socket lock behind, and a new process may now hold its PID.
+su postgres -c "pg_isready -q" || rm -f /var/run/postgresql/.s.PGSQL.*.lock
 service postgresql start >/dev/null
 for _ in $(seq 30); do su postgres -c "pg_isready -q" && break; sleep 1; done
 if [ -z "$(su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname = 'dralevex'\"")" ]; then
