@@ -333,7 +333,7 @@ namespace Dralevex.Data.Client
                 }
 
                 if (cmdComm.datasetResult.Tables.Count > 0)
-                    return (DbDataReader)cmdComm.datasetResult.Tables[0].CreateDataReader();
+                    return cmdComm.datasetResult.Tables[0].CreateDataReader();
                 else return new DataTable().CreateDataReader();
             }
             else

@@ -80,7 +80,7 @@ namespace Dralevex.Data.Client
             byte[] bufferComm = DralevexUtils.SerializerBytes(comm, connection.Compress, connection.Encrypt, connection.AesKey, connection.AesIV);
             byte[] byteException = new byte[0];
 
-            byte[] byteCon = DralevexUtils.SerializerBytes(((DralevexConnection)DataAdapter.SelectCommand.Connection).ToServiceInfoCommunicator());
+            byte[] byteCon = DralevexUtils.SerializerBytes(connection.ToServiceInfoCommunicator());
             bool success = dralevexService.CommandBuilder_GetCommand(byteCon, ref bufferComm, ref byteException);
             if (success)
             {
@@ -88,7 +88,7 @@ namespace Dralevex.Data.Client
 
                 DralevexCommand ccmd = DralevexCommand.FromCommunicator(retCommBuilder.cmdReturn);
                 ccmd.Connection.Dispose();
-                ccmd.Connection = (DralevexConnection)DataAdapter.SelectCommand.Connection;
+                ccmd.Connection = connection;
                 return ccmd;
             }
             else
@@ -103,7 +103,7 @@ namespace Dralevex.Data.Client
             byte[] bufferComm = DralevexUtils.SerializerBytes(cmd.ToCommandCommunicator(), connection.Compress, connection.Encrypt, connection.AesKey, connection.AesIV);
             byte[] byteException = new byte[0];
 
-            byte[] byteCon = DralevexUtils.SerializerBytes(((DralevexConnection)cmd.Connection).ToServiceInfoCommunicator());
+            byte[] byteCon = DralevexUtils.SerializerBytes(connection.ToServiceInfoCommunicator());
             bool success = dralevexService.CommandBuilder_DeriveParameters(byteCon, ref bufferComm, ref byteException);
             if (success)
             {

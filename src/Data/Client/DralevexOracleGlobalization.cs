@@ -63,7 +63,7 @@ namespace Dralevex.Data.Client
             globalization.LengthSemantics = this.LengthSemantics != String.Empty ? this.LengthSemantics : globalization.LengthSemantics;
             // A null flag keeps the fresh communicator's default.
             globalization.NCharConversionException =
-                this.NCharConversionException != null ? (bool) this.NCharConversionException
+                this.NCharConversionException != null ? this.NCharConversionException
                     : globalization.NCharConversionException;
             globalization.NumericCharacters = this.NumericCharacters != String.Empty ? this.NumericCharacters : globalization.NumericCharacters;
             globalization.Sort = this.Sort != String.Empty ? this.Sort : globalization.Sort;
