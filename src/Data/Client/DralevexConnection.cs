@@ -206,13 +206,12 @@ namespace Dralevex.Data.Client
         [Obsolete("Open is not supported, nothing will be done.")]
         public override void Open()
         {
-            DralevexServiceClient dralevexService = dralevexServiceClient;
             PrepareConnection();
             byte[] byteCon = DralevexUtils.SerializerBytes(ToConnectionCommunicator(), this.Compress, this.Encrypt, this.AesKey, this.AesIV);
             byte[] byteException = new byte[0];
 
             byte[] byteSvrInfo = DralevexUtils.SerializerBytes(ToServiceInfoCommunicator());
-            bool success = dralevexService.Connection_Open(byteSvrInfo, ref byteCon, ref byteException);
+            bool success = dralevexServiceClient.Connection_Open(byteSvrInfo, ref byteCon, ref byteException);
             if (success)
             {
                 ConnectionCommunicator comm = DralevexUtils.DeserializerBytes<ConnectionCommunicator>(byteCon, this.Compress, this.Encrypt, this.AesKey, this.AesIV);

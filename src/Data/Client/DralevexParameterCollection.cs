@@ -178,8 +178,7 @@ namespace Dralevex.Data.Client
 
                 // ArrayList.IndexOf uses Equals, which DralevexParameter does not override, so a
                 // different instance with the same name is not found.
-                int index = arrPara.IndexOf((DbParameter) value);
-                return index;
+                return arrPara.IndexOf((DbParameter) value);
             }
             catch (Exception exp)
             {
