@@ -86,10 +86,10 @@ namespace Dralevex.Data.Client
             {
                 CommandBuilderCommunicator retCommBuilder = DralevexUtils.DeserializerBytes<CommandBuilderCommunicator>(bufferComm, connection.Compress, connection.Encrypt, connection.AesKey, connection.AesIV);
 
-                DralevexCommand ccmd = DralevexCommand.FromCommunicator(retCommBuilder.cmdReturn);
-                ccmd.Connection.Dispose();
-                ccmd.Connection = connection;
-                return ccmd;
+                DralevexCommand cmd = DralevexCommand.FromCommunicator(retCommBuilder.cmdReturn);
+                cmd.Connection.Dispose();
+                cmd.Connection = connection;
+                return cmd;
             }
             else
                 throw DralevexUtils.DeserializerException<Exception>(byteException, connection.Compress, connection.Encrypt, connection.AesKey, connection.AesIV);

@@ -231,7 +231,7 @@ namespace Dralevex.Data.Client
         /// their RowState after a successful call, and only the service's count is returned. Any
         /// other updateType sends neither a table nor a set.
         /// </summary>
-        private int update(Common.Data.Client.DataAdapterCommunicator.UpdateType updateType, object d)
+        private int update(Common.Data.Client.DataAdapterCommunicator.UpdateType updateType, object data)
         {
             // PrepareConnection is not called on this path, so the connection's service client is
             // used as it is.
@@ -241,11 +241,11 @@ namespace Dralevex.Data.Client
             comm.updateType = updateType;
             if (updateType == Common.Data.Client.DataAdapterCommunicator.UpdateType.DataSet)
             {
-                comm.dataSetPara = ((DataSet)d).Copy();
+                comm.dataSetPara = ((DataSet)data).Copy();
             }
             else if (updateType == Common.Data.Client.DataAdapterCommunicator.UpdateType.DataTable)
             {
-                comm.dataTablePara = ((DataTable)d).Copy();
+                comm.dataTablePara = ((DataTable)data).Copy();
             }
 
             var cm = (DralevexConnection)this.SelectCommand.Connection;
